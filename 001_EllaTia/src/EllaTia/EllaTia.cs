@@ -9,6 +9,12 @@ namespace EllaTia
 	using CoreLocation;
 	using ModelIO;
 
+	// @protocol TCConfControlsDelegate <NSObject>
+	[Protocol(Name = "TCConfControlsDelegate", WrapperType = typeof(TCConfControlsDelegateWrapper))]
+	public interface ITCConfControlsDelegate : INativeObject, IDisposable
+	{
+	}
+
 	/// <summary>
 	/// Lets code that holds only the protocol interface call the native selector directly on the
 	/// object behind the handle.

@@ -210,5 +210,61 @@ namespace EllaTia
 		// -(void)orientationWillChangeTo:(UIInterfaceOrientation)toOrientation;
 		[Export("orientationWillChangeTo:")]
 		void OrientationWillChangeTo(UIInterfaceOrientation toOrientation);
+
+		// -(void)onServerStatus:(void (^ _Nonnull)(BOOL, NSString * _Nonnull, NSInteger))callback;
+		[Export("onServerStatus:")]
+		void OnServerStatus(Action<bool, NSString, nint> callback);
+
+		// -(void)onLogin:(void (^ _Nonnull)(BOOL, NSString * _Nonnull))callback;
+		[Export("onLogin:")]
+		void OnLogin(Action<bool, NSString> callback);
+
+		// -(void)onLogout:(void (^ _Nonnull)(void))callback;
+		[Export("onLogout:")]
+		void OnLogout(Action callback);
+
+		// -(void)onStateChanged:(void (^ _Nonnull)(void))callback;
+		[Export("onStateChanged:")]
+		void OnStateChanged(Action callback);
+
+		// -(void)onConferenceStart:(void (^ _Nonnull)(void))callback;
+		[Export("onConferenceStart:")]
+		void OnConferenceStart(Action callback);
+
+		// -(void)onConferenceEnd:(void (^ _Nonnull)(void))callback;
+		[Export("onConferenceEnd:")]
+		void OnConferenceEnd(Action callback);
+
+		// -(void)onInvite:(void (^ _Nonnull)(NSString * _Nonnull, NSString * _Nonnull))callback;
+		[Export("onInvite:")]
+		void OnInvite(Action<NSString, NSString> callback);
+
+		// -(void)onRecordRequest:(void (^ _Nonnull)(NSString * _Nonnull, NSString * _Nonnull))callback;
+		[Export("onRecordRequest:")]
+		void OnRecordRequest(Action<NSString, NSString> callback);
+
+		// -(void)onAccept:(void (^ _Nonnull)(NSString * _Nonnull, NSString * _Nonnull))callback;
+		[Export("onAccept:")]
+		void OnAccept(Action<NSString, NSString> callback);
+
+		// -(void)onReject:(void (^ _Nonnull)(NSString * _Nonnull, NSString * _Nonnull))callback;
+		[Export("onReject:")]
+		void OnReject(Action<NSString, NSString> callback);
+
+		// -(void)onRejectTimeOut:(void (^ _Nonnull)(NSString * _Nonnull, NSString * _Nonnull))callback;
+		[Export("onRejectTimeOut:")]
+		void OnRejectTimeOut(Action<NSString, NSString> callback);
+
+		// -(void)onUserStatusUpdate:(void (^ _Nonnull)(NSString * _Nonnull, TCSDKUserPresStatus))callback;
+		[Export("onUserStatusUpdate:")]
+		void OnUserStatusUpdate(Action<NSString, TCSDKUserPresStatus> callback);
+
+		// -(void)onChatMessageReceived:(void (^ _Nonnull)(NSString * _Nonnull, NSString * _Nonnull, NSString * _Nonnull, NSString * _Nonnull))callback;
+		[Export("onChatMessageReceived:")]
+		void OnChatMessageReceived(Action<NSString, NSString, NSString, NSString> callback);
+
+		// -(void)presentViewController:(UIViewController * _Nonnull)vc animated:(BOOL)animated sender:(NSObject * _Nullable)sender completionHandler:(void (^ _Nullable)(void))completionHandler;
+		[Export("presentViewController:animated:sender:completionHandler:")]
+		void PresentViewController(UIViewController vc, bool animated, [NullAllowed] NSObject sender, [NullAllowed] Action completionHandler);
 	}
 }

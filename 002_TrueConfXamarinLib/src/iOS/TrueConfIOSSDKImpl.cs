@@ -22,7 +22,7 @@ namespace TrueConfXamarinLib.iOS
 
         static TCSDKExtraButton[] extraButtons;
 
-        public static readonly TCSDK TCSDK = tCSDK;
+        public static TCSDK TCSDK => tCSDK;
 
 
         /// <summary>
