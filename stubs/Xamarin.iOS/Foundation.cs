@@ -59,8 +59,6 @@ namespace Foundation
 			value = str;
 		}
 
-		public override string ToString () => value;
-
 		public static implicit operator string (NSString str) => str?.value;
 
 		public static string FromHandle (IntPtr handle) => null;
