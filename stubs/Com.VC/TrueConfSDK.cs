@@ -1,6 +1,7 @@
 // Stand-in for the binding of the Android video-call SDK (Com.VC) and the server behind it: the
 // members the library calls, over the shared CallServer.CallClient. Callbacks go, at once and on
 // the calling thread, to the listeners registered at that moment. Client plays the other side.
+using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
@@ -136,88 +137,31 @@ namespace Com.VC
 			CustomButtons.Add (button);
 		}
 
-		IEnumerable<T> Listeners<T> ()
+		/// <summary>Calls each listener of that kind registered at this moment.</summary>
+		void Raise<T> (Action<T> call)
 		{
 			foreach (var listener in listeners.ToArray ())
 				if (listener is T typed)
-					yield return typed;
+					call (typed);
 		}
 
-		void ICallEvents<TUserPresStatus>.ServerStatus (bool connected, string server, int port)
-		{
-			foreach (var l in Listeners<ITrueConfListenerServerStatusEventsCallback> ())
-				l.OnServerStatus (connected, server, port);
-		}
-
-		void ICallEvents<TUserPresStatus>.StateChanged ()
-		{
-			foreach (var l in Listeners<ITrueConfListenerServerStatusEventsCallback> ())
-				l.OnServerStateChanged ();
-		}
-
-		void ICallEvents<TUserPresStatus>.Login (bool loggedIn, string userId)
-		{
-			foreach (var l in Listeners<ITrueConfListenerLoginEventsCallback> ())
-				l.OnLogin (loggedIn, userId);
-		}
-
-		void ICallEvents<TUserPresStatus>.Logout ()
-		{
-			foreach (var l in Listeners<ITrueConfListenerLoginEventsCallback> ())
-				l.OnLogout ();
-		}
-
-		void ICallEvents<TUserPresStatus>.ConferenceStart ()
-		{
-			foreach (var l in Listeners<ITrueConfListenerConferenceEventsCallback> ())
-				l.OnConferenceStart ();
-		}
-
-		void ICallEvents<TUserPresStatus>.ConferenceEnd ()
-		{
-			foreach (var l in Listeners<ITrueConfListenerConferenceEventsCallback> ())
-				l.OnConferenceEnd ();
-		}
-
-		void ICallEvents<TUserPresStatus>.Invite (string userId, string userName)
-		{
-			foreach (var l in Listeners<ITrueConfListenerConferenceEventsCallback> ())
-				l.OnInvite (userId, userName);
-		}
+		void ICallEvents<TUserPresStatus>.ServerStatus (bool connected, string server, int port) => Raise<ITrueConfListenerServerStatusEventsCallback> (l => l.OnServerStatus (connected, server, port));
+		void ICallEvents<TUserPresStatus>.StateChanged () => Raise<ITrueConfListenerServerStatusEventsCallback> (l => l.OnServerStateChanged ());
+		void ICallEvents<TUserPresStatus>.Login (bool loggedIn, string userId) => Raise<ITrueConfListenerLoginEventsCallback> (l => l.OnLogin (loggedIn, userId));
+		void ICallEvents<TUserPresStatus>.Logout () => Raise<ITrueConfListenerLoginEventsCallback> (l => l.OnLogout ());
+		void ICallEvents<TUserPresStatus>.ConferenceStart () => Raise<ITrueConfListenerConferenceEventsCallback> (l => l.OnConferenceStart ());
+		void ICallEvents<TUserPresStatus>.ConferenceEnd () => Raise<ITrueConfListenerConferenceEventsCallback> (l => l.OnConferenceEnd ());
+		void ICallEvents<TUserPresStatus>.Invite (string userId, string userName) => Raise<ITrueConfListenerConferenceEventsCallback> (l => l.OnInvite (userId, userName));
 
 		// The Android SDK has no recording requests.
 		void ICallEvents<TUserPresStatus>.RecordRequest (string userId, string userName)
 		{
 		}
 
-		void ICallEvents<TUserPresStatus>.Accept (string userId, string userName)
-		{
-			foreach (var l in Listeners<ITrueConfListenerConferenceEventsCallback> ())
-				l.OnAccept (userId, userName);
-		}
-
-		void ICallEvents<TUserPresStatus>.Reject (string userId, string userName)
-		{
-			foreach (var l in Listeners<ITrueConfListenerConferenceEventsCallback> ())
-				l.OnReject (userId, userName);
-		}
-
-		void ICallEvents<TUserPresStatus>.RejectTimeout (string userId, string userName)
-		{
-			foreach (var l in Listeners<ITrueConfListenerConferenceEventsCallback> ())
-				l.OnRejectTimeout (userId, userName);
-		}
-
-		void ICallEvents<TUserPresStatus>.UserStatusUpdate (string userId, TUserPresStatus status)
-		{
-			foreach (var l in Listeners<ITrueConfListenerUserStatusEventsCallback> ())
-				l.OnUserStatusUpdate (userId, status);
-		}
-
-		void ICallEvents<TUserPresStatus>.ChatMessageReceived (string fromUserId, string fromUserName, string message, string toUserId)
-		{
-			foreach (var l in Listeners<ITrueConfListenerChatEventsCallback> ())
-				l.OnChatMessageReceived (fromUserId, fromUserName, message, toUserId);
-		}
+		void ICallEvents<TUserPresStatus>.Accept (string userId, string userName) => Raise<ITrueConfListenerConferenceEventsCallback> (l => l.OnAccept (userId, userName));
+		void ICallEvents<TUserPresStatus>.Reject (string userId, string userName) => Raise<ITrueConfListenerConferenceEventsCallback> (l => l.OnReject (userId, userName));
+		void ICallEvents<TUserPresStatus>.RejectTimeout (string userId, string userName) => Raise<ITrueConfListenerConferenceEventsCallback> (l => l.OnRejectTimeout (userId, userName));
+		void ICallEvents<TUserPresStatus>.UserStatusUpdate (string userId, TUserPresStatus status) => Raise<ITrueConfListenerUserStatusEventsCallback> (l => l.OnUserStatusUpdate (userId, status));
+		void ICallEvents<TUserPresStatus>.ChatMessageReceived (string fromUserId, string fromUserName, string message, string toUserId) => Raise<ITrueConfListenerChatEventsCallback> (l => l.OnChatMessageReceived (fromUserId, fromUserName, message, toUserId));
 	}
 }
