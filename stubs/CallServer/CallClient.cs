@@ -45,7 +45,8 @@ namespace CallServer
 		}
 
 		public bool IsStarted { get; private set; }
-		public bool IsConnected { get; private set; }
+		/// <summary>Nothing here drops a started client's connection.</summary>
+		public bool IsConnected => IsStarted;
 		public string Server { get; private set; }
 		public int Port { get; private set; }
 		public bool IsLoggedIn => user != null;
@@ -78,7 +79,7 @@ namespace CallServer
 				return;
 			Server = colon > 0 ? first.Substring (0, colon) : first;
 			Port = port;
-			IsStarted = IsConnected = true;
+			IsStarted = true;
 			events.ServerStatus (true, Server, Port);
 			events.StateChanged ();
 		}
@@ -88,7 +89,7 @@ namespace CallServer
 			if (!IsStarted)
 				return;
 			EndSession ();
-			IsStarted = IsConnected = false;
+			IsStarted = false;
 			events.ServerStatus (false, Server, Port);
 			events.StateChanged ();
 		}
