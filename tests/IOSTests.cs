@@ -104,6 +104,16 @@ namespace TrueConfXamarinLib.Tests
         }
 
         [Fact]
+        public void An_event_the_app_does_not_subscribe_to_is_dropped()
+        {
+            var app = new TrueConfIOSSDKImpl();
+            app.OnLoginEvent += (loggedIn, user) => Events.Add($"Login {loggedIn} {user}");
+            app.Start("host:5000");
+            Assert.True(app.LoginAs("alice", "secret", false, false));
+            Assert.Equal("Login True alice@host", Assert.Single(Events));
+        }
+
+        [Fact]
         public void AcceptRecord_once_stopped_throws()
         {
             sdk.Start();

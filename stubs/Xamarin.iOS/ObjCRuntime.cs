@@ -48,7 +48,7 @@ namespace ObjCRuntime
 
 		public static double GetDouble (IntPtr handle, string symbol) => 0;
 
-		public static IntPtr GetIntPtr (IntPtr handle, string symbol) => IntPtr.Zero;
+		public static IntPtr dlsym (IntPtr handle, string symbol) => IntPtr.Zero;
 	}
 
 	/// <summary>The memory of an Objective-C block, as the runtime lays it out.</summary>

@@ -29,9 +29,9 @@ namespace EllaTia
 		{
 			get
 			{
-				// Returns the symbol's value as a pointer-sized integer, not a managed string.
+				// Returns the address of the symbol's character array, not a managed string.
 				// Callers must convert it themselves.
-				return Dlfcn.GetIntPtr (Libraries.__Internal.Handle, "DalnoTixSDKFWVersionString");
+				return Dlfcn.dlsym (Libraries.__Internal.Handle, "DalnoTixSDKFWVersionString");
 			}
 		}
 	}

@@ -86,10 +86,14 @@ namespace TrueConfXamarinLib.Android
                 TCSDK.AddTrueconfListener(this);
             } else throw new ArgumentNullException("TrueConfAndroidSDKImpl", "TrueConf SDK has not initialized yet");
 
-            // The context comes only from Init. Without a prior Init call, Start throws here after
-            // the listener has already been added.
+            // The context comes only from Init. Without a prior Init call, Start removes the
+            // listener again and throws here.
             if (context != null) TCSDK.Start(context, true);
-            else throw new ArgumentNullException("TrueConfAndroidSDKImpl", "Context can not be null, TrueConf SDK can not start");
+            else
+            {
+                TCSDK.RemoveTrueconfListener(this);
+                throw new ArgumentNullException("TrueConfAndroidSDKImpl", "Context can not be null, TrueConf SDK can not start");
+            }
         }
 
         /**
@@ -248,10 +252,14 @@ namespace TrueConfXamarinLib.Android
         {
             if (this != null) TCSDK.AddTrueconfListener(this);
             else throw new ArgumentNullException("TrueConfAndroidSDKImpl", "TrueConf SDK has not initialized yet");
-            // If the context is missing, this throws after the listener has been registered, as
-            // Start() does.
+            // If the context is missing, this removes the listener again and throws, as Start()
+            // does.
             if (context != null) TCSDK.Start(context, serverList, true);
-            else throw new ArgumentNullException("TrueConfAndroidSDKImpl", "Context can not be null, TrueConf SDK can not start");
+            else
+            {
+                TCSDK.RemoveTrueconfListener(this);
+                throw new ArgumentNullException("TrueConfAndroidSDKImpl", "Context can not be null, TrueConf SDK can not start");
+            }
         }
 
         /// <summary>

@@ -168,84 +168,82 @@ namespace TrueConfXamarinLib.iOS
                 tCSDK.SetNewExtraButtons(extraButtons);
 
             // Each SDK callback is passed to the app on the main thread through the root view
-            // controller captured in Start.
+            // controller captured in Start. An event without subscribers is dropped.
             tCSDK.OnServerStatus(new Action<bool, NSString, nint>((connected, serverNam, serverPort) => {
                 controller.InvokeOnMainThread(() => {
                     // The port arrives as nint and is narrowed to int for the app-facing event.
-                    OnServerStatusEvent(connected, serverNam, (int)serverPort);
+                    OnServerStatusEvent?.Invoke(connected, serverNam, (int)serverPort);
                 });
             }));
 
             tCSDK.OnLogin(new Action<bool, NSString>((isLoggedIn, userID) => {
                 controller.InvokeOnMainThread(() => {
-                    OnLoginEvent(isLoggedIn, userID);
+                    OnLoginEvent?.Invoke(isLoggedIn, userID);
                 });
             }));
 
             tCSDK.OnLogout(new Action(() => {
                 controller.InvokeOnMainThread(() => {
-                    OnLogoutEvent();
+                    OnLogoutEvent?.Invoke();
                 });
             }));
 
             tCSDK.OnStateChanged(new Action(() => {
                 controller.InvokeOnMainThread(() => {
-                    OnStateChangedEvent();
+                    OnStateChangedEvent?.Invoke();
                 });
             }));
 
             // This is the only callback raised directly on the thread the SDK uses, without
             // InvokeOnMainThread.
             tCSDK.OnConferenceStart(new Action(() => {
-                OnConferenceStartEvent();
+                OnConferenceStartEvent?.Invoke();
             }));
 
             tCSDK.OnConferenceEnd(new Action(() => {
                 controller.InvokeOnMainThread(() => {
-                    OnConferenceEndEvent();
+                    OnConferenceEndEvent?.Invoke();
                 });
             }));
 
             tCSDK.OnInvite(new Action<NSString, NSString>((userID, userName) => {
                 controller.InvokeOnMainThread(() => {
-                    OnInviteEvent(userID, userName);
+                    OnInviteEvent?.Invoke(userID, userName);
                 });
             }));
 
             tCSDK.OnRecordRequest(new Action<NSString, NSString>((userID, userName) => {
                 controller.InvokeOnMainThread(() => {
-                    OnRecordRequestEvent(userID, userName);
+                    OnRecordRequestEvent?.Invoke(userID, userName);
                 });
             }));
 
             tCSDK.OnAccept(new Action<NSString, NSString>((userID, userName) => {
                 controller.InvokeOnMainThread(() => {
-                    OnAcceptEvent(userID, userName);
+                    OnAcceptEvent?.Invoke(userID, userName);
                 });
             }));
 
             tCSDK.OnReject(new Action<NSString, NSString>((userID, userName) => {
                 controller.InvokeOnMainThread(() => {
-                    OnRejectEvent(userID, userName);
+                    OnRejectEvent?.Invoke(userID, userName);
                 });
             }));
 
             tCSDK.OnRejectTimeOut(new Action<NSString, NSString>((userID, userName) => {
                 controller.InvokeOnMainThread(() => {
-                    OnRejectTimeOutEvent(userID, userName);
+                    OnRejectTimeOutEvent?.Invoke(userID, userName);
                 });
             }));
 
             tCSDK.OnUserStatusUpdate(new Action<NSString, EllaTia.TCSDKUserPresStatus>((userID, status) => {
                 controller.InvokeOnMainThread(() => {
-                    OnUserStatusUpdateEvent(userID, GetStatus(status));
+                    OnUserStatusUpdateEvent?.Invoke(userID, GetStatus(status));
                 });
             }));
 
             tCSDK.OnChatMessageReceived(new Action<NSString, NSString, NSString, NSString>((fromUserID, fromUserName, message, toUserID) => {
                 controller.InvokeOnMainThread(() => {
-                    // Chat is the only event that may be left without subscribers; it is invoked
-                    // through ?.Invoke.
                     OnChatMessageReceivedEvent?.Invoke(fromUserID, fromUserName, message, toUserID);
                 });
             }));
