@@ -169,10 +169,10 @@ namespace TrueConfXamarinLib.iOS
 
             // Each SDK callback is passed to the app on the main thread through the root view
             // controller captured in Start. An event without subscribers is dropped.
-            tCSDK.OnServerStatus(new Action<bool, NSString, nint>((connected, serverNam, serverPort) => {
+            tCSDK.OnServerStatus(new Action<bool, NSString, nint>((connected, serverName, serverPort) => {
                 controller.InvokeOnMainThread(() => {
                     // The port arrives as nint and is narrowed to int for the app-facing event.
-                    OnServerStatusEvent?.Invoke(connected, serverNam, (int)serverPort);
+                    OnServerStatusEvent?.Invoke(connected, serverName, (int)serverPort);
                 });
             }));
 
